@@ -48,7 +48,7 @@ namespace JalriVia.Tests
                 FormCustomerSupport dialog = OpenSupportDialog(form, out rows);
                 Assert.Equal("Soporte Técnico", dialog.Text);
                 Assert.Equal("Salir", Find(dialog, "buttonExit").Text);
-                Assert.Equal(new[] { "Ingeniero de Soporte", "Teléfono" },
+                Assert.Equal(new[] { "Ingeniero", "Teléfono" },
                     ((ListView)Find(dialog, "listViewSupport")).Columns.Cast<ColumnHeader>().Select(column => column.Text));
             }
         }
