@@ -119,6 +119,7 @@ namespace JalriVia
 		{
 			FormCustomerSupport formDlg = new FormCustomerSupport();
 			formDlg.ShowDialog(this);
+			formDlg.Dispose();
 		}
 
 		/// <summary>
@@ -238,11 +239,15 @@ namespace JalriVia
             try
             {
                 // Skips the rebuild when the combo box already holds as many entries as there are
-                // language files, so a language switch does not duplicate menu entries. The combo
-                // box is only cleared here and never refilled from the files, so with files
-                // present this test compares against an empty list.
+                // language files, so a language switch does not duplicate menu entries; the switch
+                // only moves the menu's check mark and the combo box to the saved language.
                 if (comboBoxLanguageList.Items.Count == LanguageHelper.LanguageFiles.Count)
+                {
+                    foreach (ToolStripMenuItem language in ((ToolStripMenuItem) this.contextMenuStrip_Settings.Items[0]).DropDownItems)
+                        language.Checked = (language.Text == JalriVia.Properties.Settings.Default.defaultLanguage);
+                    comboBoxLanguageList.Text = JalriVia.Properties.Settings.Default.defaultLanguage;
                     return;
+                }
 
                 string selectedLanguage = JalriVia.Properties.Settings.Default.defaultLanguage;
             
@@ -258,10 +263,11 @@ namespace JalriVia
                         // match exactly.
                         ToolStripItem item = ((ToolStripMenuItem)this.contextMenuStrip_Settings.Items[0]).DropDownItems.Add(element.Key);
                         item.Click += LanguageSelection_Click;
+                        comboBoxLanguageList.Items.Add(element.Key);
 
                         if (element.Key == selectedLanguage)
                         {
-                            item.Select();
+                            ((ToolStripMenuItem) item).Checked = true;
                         }
                     }
                 

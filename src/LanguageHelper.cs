@@ -56,11 +56,11 @@ namespace JalriVia
                         if (Path.GetExtension(file).ToUpper() == ".XML")
                         {
                             LanguageFileInfo languageFileInfo = new LanguageFileInfo();
-                            if (GetLanguageFileInfo(file, ref languageFileInfo))
+                            // Keyed by the file's displayName: a file without one, or whose
+                            // display name an earlier file holds, is skipped.
+                            if (GetLanguageFileInfo(file, ref languageFileInfo) && languageFileInfo.displayName != null
+                                && !LanguageFiles.ContainsKey(languageFileInfo.displayName))
                             {
-                                // Keyed by the file's displayName, so two files sharing one
-                                // display name make Add throw; SetUpCulture's catch then falls
-                                // back to English.
                                 LanguageFiles.Add(languageFileInfo.displayName, languageFileInfo);
                                 setChanged = true;
                             }

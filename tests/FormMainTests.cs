@@ -42,12 +42,14 @@ namespace JalriVia.Tests
         }
 
         /// <summary>
-        /// Clicks the Customer Support tile and reads the modal dialog before closing it.
+        /// Clicks the Customer Support tile and reads the modal dialog before closing it: its title,
+        /// Exit button and column headers are returned, its list in rows.
         /// </summary>
-        internal static FormCustomerSupport OpenSupportDialog(FormMain form, out string[] rows)
+        internal static string[] OpenSupportDialog(FormMain form, out string[] rows)
         {
             FormCustomerSupport dialog = null;
             string[] seen = null;
+            string[] texts = null;
             // Idle comes from the dialog's modal loop, once its Load has read the whole file.
             EventHandler readAndClose = (sender, e) =>
             {
@@ -56,8 +58,10 @@ namespace JalriVia.Tests
                 dialog = Application.OpenForms.OfType<FormCustomerSupport>().FirstOrDefault();
                 if (dialog == null)
                     return;
-                seen = ((ListView)Find(dialog, "listViewSupport")).Items.Cast<ListViewItem>()
-                    .Select(item => item.Text + "|" + item.SubItems[1].Text).ToArray();
+                ListView list = (ListView)Find(dialog, "listViewSupport");
+                seen = list.Items.Cast<ListViewItem>().Select(item => item.Text + "|" + item.SubItems[1].Text).ToArray();
+                texts = new[] { dialog.Text, Find(dialog, "buttonExit").Text }
+                    .Concat(list.Columns.Cast<ColumnHeader>().Select(column => column.Text)).ToArray();
                 dialog.Close();
             };
             Application.Idle += readAndClose;
@@ -70,7 +74,7 @@ namespace JalriVia.Tests
                 Application.Idle -= readAndClose;
             }
             rows = seen;
-            return dialog;
+            return texts;
         }
 
         public FormMainTests()
@@ -152,9 +156,9 @@ namespace JalriVia.Tests
                 using (FormMain form = OpenMainForm())
                 {
                     string[] rows;
-                    FormCustomerSupport dialog = OpenSupportDialog(form, out rows);
+                    string[] texts = OpenSupportDialog(form, out rows);
 
-                    Assert.Equal("Customer Support", dialog.Text);
+                    Assert.Equal("Customer Support", texts[0]);
                     Assert.Equal(new[] { "Ann Lee|555-0101", "Bob Roe|555-0102" }, rows);
                 }
             }

@@ -45,11 +45,23 @@ namespace JalriVia.Tests
                 Assert.Equal("Activar Pantalla de Bienvenida", ((ToolStripMenuItem)GearMenu(form)[1]).DropDownItems[0].Text);
 
                 string[] rows;
-                FormCustomerSupport dialog = OpenSupportDialog(form, out rows);
-                Assert.Equal("Soporte Técnico", dialog.Text);
-                Assert.Equal("Salir", Find(dialog, "buttonExit").Text);
-                Assert.Equal(new[] { "Ingeniero", "Teléfono" },
-                    ((ListView)Find(dialog, "listViewSupport")).Columns.Cast<ColumnHeader>().Select(column => column.Text));
+                Assert.Equal(new[] { "Soporte Técnico", "Salir", "Ingeniero", "Teléfono" }, OpenSupportDialog(form, out rows));
+            }
+        }
+
+        [Fact]
+        public void LanguageComboBoxListsTheFilesAndAPickRelabelsTheLauncher()
+        {
+            using (FormMain form = OpenMainForm())
+            {
+                ComboBox languages = (ComboBox)Find(form, "comboBoxLanguageList");
+                Assert.True(languages.Enabled);
+                Assert.Equal(new[] { "English", "Espanol" }, languages.Items.Cast<string>().OrderBy(text => text));
+
+                languages.SelectedItem = "Espanol";
+
+                Assert.Equal("Calibración", Find(form, "labelCalibration").Text);
+                Assert.Equal("Espanol", Settings.Default.defaultLanguage);
             }
         }
 

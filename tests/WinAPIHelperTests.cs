@@ -1,6 +1,9 @@
+using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Threading;
+using System.Windows.Forms;
 using NORLETEC.PC.utils;
 using Xunit;
 
@@ -30,6 +33,35 @@ namespace JalriVia.Tests
             {
                 Directory.Delete(folder, true);
             }
+        }
+
+        /// <summary>
+        /// No Task Scheduler answers here, so a registration attempt ends in the package's error
+        /// box; a disable must not make one.
+        /// </summary>
+        [Fact]
+        public void DisablingATaskThatIsNotRegisteredRegistersNone()
+        {
+            bool registrationTried = false;
+            EventHandler closeErrorBox = (sender, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    registrationTried = true;
+                    box.Close();
+                }
+            };
+            Application.Idle += closeErrorBox;
+            try
+            {
+                WinAPIHelper.EnableTask4WinScheduler("NORLETEC\\JalriVia Test", false);
+            }
+            finally
+            {
+                Application.Idle -= closeErrorBox;
+            }
+
+            Assert.False(registrationTried);
         }
     }
 }

@@ -85,7 +85,7 @@ namespace NORLETEC.PC.utils
         public static extern void SetWindowPos(IntPtr hwnd, IntPtr hwndInsertAfter, int X, int Y, int width, int height, int flags);
         [DllImport("User32.dll")]
         public static extern Int32 SendMessage(int hWnd, int Msg, int wParam, int lParam);
-        [DllImport("User32.dll", EntryPoint = "SendWindowsMessage")]
+        [DllImport("User32.dll", EntryPoint = "SendMessage")]
         public static extern Int32 SendWindowMessage(int hWnd, int Msg, int wParam, int lParam);
         [DllImport("User32.dll")]
         public static extern bool SetForegroundWindow(IntPtr hwnd);
@@ -458,10 +458,10 @@ namespace NORLETEC.PC.utils
             catch (Exception ex)            
             {}
 
-            if (!taskFound)
+            if (!taskFound && isEnable)
             {
-                // A task registered here is enabled whatever isEnable was, and it runs for a fixed
-                // account rather than the current user.
+                // Only an enable registers a missing task, and it runs for a fixed account rather
+                // than the current user.
                 AddTask2WinScheduler(registerName, "midedexadmin");
             }
         }
