@@ -69,7 +69,7 @@ namespace JalriVia
 			this.checkBoxEnable.TabIndex = 4;
 			this.checkBoxEnable.Text = "Show Welcome Screen";
 			this.checkBoxEnable.UseVisualStyleBackColor = true;
-			this.checkBoxEnable.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+			this.checkBoxEnable.CheckedChanged += new System.EventHandler(this.checkBoxEnable_CheckedChanged);
 			// 
 			// labelCustomSupport
 			// 

@@ -52,7 +52,7 @@ namespace JalriVia
 		#region Logic For Button 
 
 		// task scheduler for disabling midedex welcome screen
-		private void checkBox1_CheckedChanged(object sender, EventArgs e) {
+		private void checkBoxEnable_CheckedChanged(object sender, EventArgs e) {
 
 			// Checked adds the scheduled logon task for "kioskuser"; unchecked removes it.
 			if (checkBoxEnable.Checked)
@@ -127,10 +127,10 @@ namespace JalriVia
 		/// </summary>
 		private void panelValidation_Click(object sender, EventArgs e) 
 		{
-			const string automationbat = @"C:\MideDex Support\MideDexIIValidation\MideDexBoxII.exe";
+			const string validationApp = @"C:\MideDex Support\MideDexIIValidation\MideDexBoxII.exe";
 
 			this.TopMost = false;
-			NORLETEC.PC.utils.WinAPIHelper.ExternalAppAction(automationbat,true);
+			NORLETEC.PC.utils.WinAPIHelper.ExternalAppAction(validationApp,true);
 		}
 
 		/// <summary>
@@ -138,10 +138,10 @@ namespace JalriVia
 		/// </summary>
 		private void panelMonitorCalibration_Click(object sender, EventArgs e) 
 		{
-			const string propertiesApp    = @"C:\Program Files\UPDD\TBCALIB.EXE";
+			const string calibrationApp   = @"C:\Program Files\UPDD\TBCALIB.EXE";
 
 			this.TopMost = false;
-			NORLETEC.PC.utils.WinAPIHelper.ExternalAppAction(propertiesApp,true);
+			NORLETEC.PC.utils.WinAPIHelper.ExternalAppAction(calibrationApp,true);
 		}
 		#endregion
 

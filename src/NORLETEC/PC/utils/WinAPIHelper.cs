@@ -615,7 +615,7 @@ namespace NORLETEC.PC.utils
             bool bAllowIt = IsExplorerExist();
             if (bAllowIt)
             {
-                int mins = NetworSetupLaunchMinutes;
+                int mins = NetworkSetupLaunchMinutes;
                 if (mins < NETWORKSETUP_MIN_MINUTES)
                 {
                     bAllowIt = false;
@@ -625,7 +625,7 @@ namespace NORLETEC.PC.utils
             return bAllowIt;
         }
 
-        public static int NetworSetupLaunchMinutes
+        public static int NetworkSetupLaunchMinutes
         {
             get 
             {
