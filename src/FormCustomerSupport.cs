@@ -59,7 +59,7 @@ namespace JalriVia
                 this.RightToLeft = LanguageHelper.currentCulture.TextInfo.IsRightToLeft ? RightToLeft.Yes : RightToLeft.No;
                 // The mirrored layout takes effect only together with RightToLeft.Yes, so both
                 // follow the same culture flag.
-                this.RightToLeftLayout = LanguageHelper.currentCulture.TextInfo.IsRightToLeft ? true : false;
+                this.RightToLeftLayout = LanguageHelper.currentCulture.TextInfo.IsRightToLeft;
 
                 // These fields are read once, when the form loads, so texts must be loaded before
                 // the form opens.

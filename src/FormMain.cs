@@ -171,10 +171,7 @@ namespace JalriVia
 		
 		private void panelSettings_Click(object sender, EventArgs e) 
 		{
-			Point buttonPointUL = Cursor.Position;
-
-            Point point    = new Point(
-                buttonPointUL.X, Cursor.Position.Y);
+            Point point = Cursor.Position;
 
             // Clamps the menu so its right edge stays on screen. Example: a 1024-wide form, a
             // 247-wide menu and a touch at X=900 give X=777.
@@ -224,7 +221,7 @@ namespace JalriVia
                 labelOpenMideDex.Text     = LanguageText.textOpenMideDex;
 
                 // Indexes 0 and 1 are the Language and Options items as added in the designer;
-                // reordering the menu breaks this and InitLanguageList.
+                // reordering the menu breaks this.
                 contextMenuStrip_Settings.Items[0].Text = LanguageText.textLanguage;
                 contextMenuStrip_Settings.Items[1].Text = LanguageText.textOptions;
 
@@ -243,7 +240,7 @@ namespace JalriVia
                 // only moves the menu's check mark and the combo box to the saved language.
                 if (comboBoxLanguageList.Items.Count == LanguageHelper.LanguageFiles.Count)
                 {
-                    foreach (ToolStripMenuItem language in ((ToolStripMenuItem) this.contextMenuStrip_Settings.Items[0]).DropDownItems)
+                    foreach (ToolStripMenuItem language in tsmiLanguage.DropDownItems)
                         language.Checked = (language.Text == JalriVia.Properties.Settings.Default.defaultLanguage);
                     comboBoxLanguageList.Text = JalriVia.Properties.Settings.Default.defaultLanguage;
                     return;
@@ -252,7 +249,7 @@ namespace JalriVia
                 string selectedLanguage = JalriVia.Properties.Settings.Default.defaultLanguage;
             
                 comboBoxLanguageList.Items.Clear();
-                ((ToolStripMenuItem) this.contextMenuStrip_Settings.Items[0]).DropDownItems.Clear();
+                tsmiLanguage.DropDownItems.Clear();
             
                 if (LanguageHelper.LanguageFiles.Count > 0)
                 {
@@ -261,7 +258,7 @@ namespace JalriVia
                         // The menu entry's text is the language key; LanguageSelection_Click saves
                         // that text as defaultLanguage, so keys and stored setting values must
                         // match exactly.
-                        ToolStripItem item = ((ToolStripMenuItem)this.contextMenuStrip_Settings.Items[0]).DropDownItems.Add(element.Key);
+                        ToolStripItem item = tsmiLanguage.DropDownItems.Add(element.Key);
                         item.Click += LanguageSelection_Click;
                         comboBoxLanguageList.Items.Add(element.Key);
 

@@ -159,9 +159,8 @@ namespace JalriVia
                     return false;
                 }
             }
-            catch(Exception ex)
+            catch(Exception)
             {
-                string sss = ex.Message;
                 currentCulture = new CultureInfo("en-US");
                 return false;
             }
@@ -180,9 +179,9 @@ namespace JalriVia
             {
                 // An Item without a textID or string attribute throws a NullReferenceException
                 // here.
-                if (elemList[i].Attributes["textID"].Value.ToString() == textID)
+                if (elemList[i].Attributes["textID"].Value == textID)
                 {
-                    strText = elemList[i].Attributes["string"].Value.ToString();
+                    strText = elemList[i].Attributes["string"].Value;
                     break;
                 }
             }

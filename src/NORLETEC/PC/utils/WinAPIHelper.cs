@@ -221,7 +221,7 @@ namespace NORLETEC.PC.utils
         {
             //MSDN Reference: http://msdn.microsoft.com/en-us/library/windows/desktop/ms646454(v=vs.85).aspx  
             uint WM_SYSCOMMAND = 0x0112;
-            IntPtr value = new IntPtr(0x0);
+            IntPtr value = IntPtr.Zero;
 
             int hWnd;
 
@@ -324,7 +324,7 @@ namespace NORLETEC.PC.utils
                         // process has internal window(s) to show
                         if ((int)proc.MainWindowHandle > 0)
                         {
-                            WinAPIHelper.ShowWindow((int)proc.MainWindowHandle, (int)WinAPIHelper.SW_RESTORE);
+                            WinAPIHelper.ShowWindow((int)proc.MainWindowHandle, WinAPIHelper.SW_RESTORE);
                             WinAPIHelper.SetForegroundWindow(proc.MainWindowHandle);
                         }
                         else
@@ -603,7 +603,7 @@ namespace NORLETEC.PC.utils
             catch (Exception ex)
             {}
 
-            return pidCount > 0 ? true : false;
+            return pidCount > 0;
         }
 
         /// <summary>
