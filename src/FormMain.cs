@@ -2,12 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
-using System.IO.Compression;
 using System.Threading;
 using System.Windows.Forms;
 
 using NORLETEC.PC.utils;
-using JalriVia;
 
 namespace JalriVia 
 {
